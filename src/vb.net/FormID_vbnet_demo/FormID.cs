@@ -39,7 +39,7 @@ namespace WindowsApplication1
 			[DllImport("recofid.dll", CharSet = CharSet.Ansi)]
 			public static extern int FORMID_Count(int Session);
 			[DllImport("recofid.dll", CharSet = CharSet.Ansi)]
-			public static extern int FORMID_GetTemplateInfo(int Session, int Index, string Description, ref int Tag);
+			public static extern int FORMID_GetTemplateInfo(int Session, int Index, [MarshalAs(UnmanagedType.VBByRefStr)] ref string Description, ref int Tag);
 			[DllImport("recofid.dll", CharSet = CharSet.Ansi)]
 			public static extern int FORMID_Delete(int Session, int Index);
 			[DllImport("recofid.dll", CharSet = CharSet.Ansi)]

@@ -490,13 +490,13 @@ namespace WindowsApplication1
                 long vLngSize = 0;
                 FormID.FormID.FORMID_Load(IDSession, vDlgOpen.FileName);
                 long vLngCount = FormID.FormID.FORMID_Count(IDSession);
-                string vStrBuffer = Strings.Space(255);
                 long vLngSegment = 0;
                 long loopTo = checked(vLngCount - 1L);
                 for (vLngSegment = 0L; vLngSegment <= loopTo; vLngSegment = checked(vLngSegment + 1L))
                 {
+                    string vStrBuffer = Strings.Space(255);
                     int vIntSize = checked((int)vLngSize);
-                    long vLngLength = FormID.FormID.FORMID_GetTemplateInfo(IDSession, checked((int)vLngSegment), vStrBuffer, ref vIntSize);
+                    long vLngLength = FormID.FormID.FORMID_GetTemplateInfo(IDSession, checked((int)vLngSegment), ref vStrBuffer, ref vIntSize);
                     vLngSize = vIntSize;
                     vStrBuffer = vStrBuffer.Substring(0, checked((int)vLngLength));
                     ListBox2.Items.Add(vStrBuffer);
