@@ -103,8 +103,8 @@ public class Form1Tests : IDisposable
         Form1 started = null;
         EventHandler close = (sender, e) =>
         {
-            started = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f != Window);
-            started?.Close();
+            if (started == null && (started = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f != Window)) != null)
+                started.Close();
         };
         Application.Idle += close;
         typeof(Form1).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
