@@ -165,6 +165,8 @@ public class Form1Tests : IDisposable
         Window.Button1.PerformClick();
         Click(Window.Button4, set);
         Assert.Equal(added, Templates());
+        Click(Window.Button4, set);
+        Assert.Equal(added, Templates());
     }
 
     [Fact]

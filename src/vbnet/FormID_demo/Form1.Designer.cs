@@ -489,6 +489,7 @@ namespace WindowsApplication1
             {
                 long vLngSize = 0;
                 FormID.FormID.FORMID_Load(IDSession, vDlgOpen.FileName);
+                ListBox2.Items.Clear();
                 long vLngCount = FormID.FormID.FORMID_Count(IDSession);
                 long vLngSegment = 0;
                 long loopTo = checked(vLngCount - 1L);
