@@ -519,46 +519,46 @@ namespace WindowsApplication1
                     vLngResult = FormID.FormID.FORMID_ProcessFile(IDSession, withBlock.FileName, 0, CheckBox1.Checked, CheckBox2.Checked, CheckBox3.Checked);
                     if (vLngResult > 0L)
                     {
-                        FormID.FormID.FORMID_GetResult(IDSession, 0, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_TEMPLATE, ref vLngResult);
                         ListBox1.Items.Add("Template Index: " + Conversions.ToString(vLngResult));
                         ListBox2.SelectedIndex = checked((int)vLngResult);
-                        FormID.FormID.FORMID_GetResult(IDSession, 1, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_SIMILARITY, ref vLngResult);
                         ListBox1.Items.Add("Similarity: " + Conversions.ToString(vLngResult / 100d) + "%");
                         if (CheckBox1.Checked)
                         {
-                            FormID.FormID.FORMID_GetResult(IDSession, 2, ref vLngResult);
+                            FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_ORIENTATION, ref vLngResult);
                             ListBox1.Items.Add("Form Orientation: " + Conversions.ToString(vLngResult) + "°");
                         }
 
                         if (CheckBox2.Checked)
                         {
-                            FormID.FormID.FORMID_GetResult(IDSession, 3, ref vLngResult);
+                            FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_XOFFSET, ref vLngResult);
                             ListBox1.Items.Add("X Offset: " + Conversions.ToString(vLngResult) + " pixels");
-                            FormID.FormID.FORMID_GetResult(IDSession, 4, ref vLngResult);
+                            FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_YOFFSET, ref vLngResult);
                             ListBox1.Items.Add("Y Offset: " + Conversions.ToString(vLngResult) + " pixels");
                         }
 
                         if (CheckBox3.Checked)
                         {
-                            FormID.FormID.FORMID_GetResult(IDSession, 5, ref vLngResult);
+                            FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_XSTRETCH, ref vLngResult);
                             ListBox1.Items.Add("X Stretch: " + Conversions.ToString(vLngResult) + " pixels");
-                            FormID.FormID.FORMID_GetResult(IDSession, 6, ref vLngResult);
+                            FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_YSTRETCH, ref vLngResult);
                             ListBox1.Items.Add("Y Stretch: " + Conversions.ToString(vLngResult) + " pixels");
                         }
 
-                        FormID.FormID.FORMID_GetResult(IDSession, 7, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_SKEW, ref vLngResult);
                         ListBox1.Items.Add("Skew: " + Conversions.ToString(vLngResult / 100d) + "°");
-                        FormID.FormID.FORMID_GetResult(IDSession, 8, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_BORDER_LEFT, ref vLngResult);
                         ListBox1.Items.Add("Crop area left: " + Conversions.ToString(vLngResult));
-                        FormID.FormID.FORMID_GetResult(IDSession, 9, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_BORDER_TOP, ref vLngResult);
                         ListBox1.Items.Add("Crop area top: " + Conversions.ToString(vLngResult));
-                        FormID.FormID.FORMID_GetResult(IDSession, 10, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_BORDER_RIGHT, ref vLngResult);
                         ListBox1.Items.Add("Crop area right: " + Conversions.ToString(vLngResult));
-                        FormID.FormID.FORMID_GetResult(IDSession, 11, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_BORDER_BOTTOM, ref vLngResult);
                         ListBox1.Items.Add("Crop area bottom: " + Conversions.ToString(vLngResult));
-                        FormID.FormID.FORMID_GetResult(IDSession, 12, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_XRESPERCENTAGE, ref vLngResult);
                         ListBox1.Items.Add("X Resolution Ratio: " + Conversions.ToString(vLngResult) + "%");
-                        FormID.FormID.FORMID_GetResult(IDSession, 13, ref vLngResult);
+                        FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_YRESPERCENTAGE, ref vLngResult);
                         ListBox1.Items.Add("Y Resolution Ratio: " + Conversions.ToString(vLngResult) + "%");
                     }
                     else
