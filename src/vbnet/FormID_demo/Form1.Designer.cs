@@ -487,7 +487,7 @@ namespace WindowsApplication1
             vDlgOpen.ShowDialog();
             if (Operators.CompareString(vDlgOpen.FileName, "", false) != 0)
             {
-                long vLngSize = 0;
+                int vIntTag = 0;
                 FormID.FormID.FORMID_Load(IDSession, vDlgOpen.FileName);
                 ListBox2.Items.Clear();
                 long vLngCount = FormID.FormID.FORMID_Count(IDSession);
@@ -496,9 +496,7 @@ namespace WindowsApplication1
                 for (vLngSegment = 0L; vLngSegment <= loopTo; vLngSegment = checked(vLngSegment + 1L))
                 {
                     string vStrBuffer = Strings.Space(255);
-                    int vIntSize = checked((int)vLngSize);
-                    long vLngLength = FormID.FormID.FORMID_GetTemplateInfo(IDSession, checked((int)vLngSegment), ref vStrBuffer, ref vIntSize);
-                    vLngSize = vIntSize;
+                    long vLngLength = FormID.FormID.FORMID_GetTemplateInfo(IDSession, checked((int)vLngSegment), ref vStrBuffer, ref vIntTag);
                     vStrBuffer = vStrBuffer.Substring(0, checked((int)vLngLength));
                     ListBox2.Items.Add(vStrBuffer);
                 }
