@@ -491,12 +491,12 @@ namespace WindowsApplication1
                 FormID.FormID.FORMID_Load(IDSession, vDlgOpen.FileName);
                 ListBox2.Items.Clear();
                 long vLngCount = FormID.FormID.FORMID_Count(IDSession);
-                long vLngSegment = 0;
+                long vLngIndex = 0;
                 long loopTo = checked(vLngCount - 1L);
-                for (vLngSegment = 0L; vLngSegment <= loopTo; vLngSegment = checked(vLngSegment + 1L))
+                for (vLngIndex = 0L; vLngIndex <= loopTo; vLngIndex = checked(vLngIndex + 1L))
                 {
                     string vStrBuffer = Strings.Space(255);
-                    long vLngLength = FormID.FormID.FORMID_GetTemplateInfo(IDSession, checked((int)vLngSegment), ref vStrBuffer, ref vIntTag);
+                    long vLngLength = FormID.FormID.FORMID_GetTemplateInfo(IDSession, checked((int)vLngIndex), ref vStrBuffer, ref vIntTag);
                     vStrBuffer = vStrBuffer.Substring(0, checked((int)vLngLength));
                     ListBox2.Items.Add(vStrBuffer);
                 }
