@@ -506,15 +506,15 @@ namespace WindowsApplication1
         private void Button6_Click(object sender, global::System.EventArgs e)
         {
             {
-                var withBlock = new global::System.Windows.Forms.OpenFileDialog();
-                withBlock.Filter = "Tiff Files|*.tif";
-                withBlock.ShowDialog();
+                var vDlgOpen = new global::System.Windows.Forms.OpenFileDialog();
+                vDlgOpen.Filter = "Tiff Files|*.tif";
+                vDlgOpen.ShowDialog();
                 long vLngResult = 0L;
-                if (Operators.CompareString(withBlock.FileName, "", false) != 0)
+                if (Operators.CompareString(vDlgOpen.FileName, "", false) != 0)
                 {
                     ListBox1.Items.Clear();
-                    ListBox1.Items.Add("File: " + ExtractFileName(withBlock.FileName));
-                    vLngResult = FormID.FormID.FORMID_ProcessFile(IDSession, withBlock.FileName, 0, CheckBox1.Checked, CheckBox2.Checked, CheckBox3.Checked);
+                    ListBox1.Items.Add("File: " + ExtractFileName(vDlgOpen.FileName));
+                    vLngResult = FormID.FormID.FORMID_ProcessFile(IDSession, vDlgOpen.FileName, 0, CheckBox1.Checked, CheckBox2.Checked, CheckBox3.Checked);
                     if (vLngResult > 0L)
                     {
                         FormID.FormID.FORMID_GetResult(IDSession, FormID.FormID.FORMID_RESULT_TEMPLATE, ref vLngResult);
@@ -570,11 +570,11 @@ namespace WindowsApplication1
         private void Button5_Click(object sender, global::System.EventArgs e)
         {
             {
-                var withBlock = new global::System.Windows.Forms.SaveFileDialog();
-                withBlock.Filter = "Templates Set|*.bin";
-                withBlock.ShowDialog();
-                if (Operators.CompareString(withBlock.FileName, "", false) != 0)
-                    FormID.FormID.FORMID_Save(IDSession, withBlock.FileName);
+                var vDlgSave = new global::System.Windows.Forms.SaveFileDialog();
+                vDlgSave.Filter = "Templates Set|*.bin";
+                vDlgSave.ShowDialog();
+                if (Operators.CompareString(vDlgSave.FileName, "", false) != 0)
+                    FormID.FormID.FORMID_Save(IDSession, vDlgSave.FileName);
             }
         }
 
