@@ -25,7 +25,7 @@ namespace WindowsApplication1.My
 
         private static bool addedHandler;
 
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         public static MySettings Default
         {
