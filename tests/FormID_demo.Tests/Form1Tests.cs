@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using WindowsApplication1;
 using Xunit;
 
-// Each job of the window, run as a user runs it: its buttons and check boxes, its dialogs answered, its lists read back.
+// Each task of the window, run as a user runs it: its buttons and check boxes, its dialogs answered, its lists read back.
 public class Form1Tests : IDisposable
 {
     private readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
